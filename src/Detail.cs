@@ -249,5 +249,567 @@ internal static partial class Detail
         ListOfPlaneData_ElementSize = IntPtr.Size;
         ListOfOutputFrame_ElementSize = IntPtr.Size;
     }
+
+    public const string BindingLibraryName = "native";
+
+    public static Dictionary<string, Func<nint, RefBase>> TypeNameToConstructor;
+    private static int ListOfVec3F_ElementSize;
+    private static int ListOfTargetInstance_ElementSize;
+    private static int ListOfFloat_ElementSize;
+    private static int ListOfOptionalOfFrameFilterResult_ElementSize;
+    private static int ListOfTarget_ElementSize;
+    private static int ListOfCloudLocalizerBlockInstance_ElementSize;
+    private static int ListOfString_ElementSize;
+    private static int ListOfMegaTrackerBlockInstance_ElementSize;
+    private static int ListOfImage_ElementSize;
+    private static int ListOfBlockInfo_ElementSize;
+    private static int ListOfPlaneData_ElementSize;
+    private static int ListOfOutputFrame_ElementSize;
+
+    public static TR map<T, TR>(T x, Func<T, TR> f)
+    {
+        return f(x);
+    }
+
+    /// <summary>
+    /// Wraps a native object in the managed class that its native type name selects, which may be
+    /// a subclass of T. The wrapper takes over the reference that ptr carries.
+    /// </summary>
+    public static T Object_from_c<T>(IntPtr ptr, Func<IntPtr, IntPtr> typeNameGetter) where T : RefBase
+    {
+        if (ptr == IntPtr.Zero) { throw new InvalidOperationException("ObjectFromNullPointer"); }
+        var typeName = Marshal.PtrToStringAnsi(typeNameGetter(ptr));
+        if (!TypeNameToConstructor.TryGetValue(typeName, out var constructor)) { throw new InvalidOperationException("ConstructorNotFoundForType:" + typeName); }
+        return (T)constructor(ptr);
+    }
+
+    public static IntPtr String_to_c(AutoRelease ar, string s)
+    {
+        if (s == null) { throw new ArgumentNullException(nameof(s)); }
+        var bytes = System.Text.Encoding.UTF8.GetBytes(s);
+        easyar_String_from_utf8(bytes, bytes.Length, out var ptr);
+        return ar.Add(ptr, easyar_String__dtor);
+    }
+
+    /// <summary>
+    /// Takes over the native string's reference: the allocator releases it.
+    /// </summary>
+    public static string String_from_c(AutoRelease ar, IntPtr ptr)
+    {
+        ar.Add(ptr, easyar_String__dtor);
+        return String_text(ptr);
+    }
+
+    /// <summary>
+    /// Reads a native string without taking a reference, as callbacks get their string arguments.
+    /// </summary>
+    private static string String_text(IntPtr ptr)
+    {
+        return Marshal.PtrToStringUTF8(easyar_String_begin(ptr));
+    }
+
+    public static IntPtr ListOfFloat_to_c(AutoRelease ar, List<float> l)
+    {
+        return List_to_c(ar, l.Count, ListOfFloat_ElementSize, (p, i) => Marshal.WriteInt32(p, BitConverter.SingleToInt32Bits(l[i])), easyar_ListOfFloat__ctor, easyar_ListOfFloat__dtor);
+    }
+
+    /// <summary>
+    /// The native list takes its own reference to each string, so the strings made here are
+    /// released with the allocator.
+    /// </summary>
+    public static IntPtr ListOfString_to_c(AutoRelease ar, List<string> l)
+    {
+        return List_to_c(ar, l.Count, ListOfString_ElementSize, (p, i) => Marshal.WriteIntPtr(p, String_to_c(ar, l[i])), easyar_ListOfString__ctor, easyar_ListOfString__dtor);
+    }
+
+    private delegate void ListConstructor(IntPtr begin, IntPtr end, out IntPtr Return);
+
+    /// <summary>
+    /// Lays the elements out at the list's stride in a temporary block, which the native
+    /// constructor copies.
+    /// </summary>
+    private static IntPtr List_to_c(AutoRelease ar, int count, int elementSize, Action<IntPtr, int> write, ListConstructor constructor, Action<IntPtr> deleter)
+    {
+        var begin = Marshal.AllocHGlobal(Math.Max(count * elementSize, 1));
+        try
+        {
+            for (int i = 0; i < count; i += 1)
+            {
+                write(begin + i * elementSize, i);
+            }
+            constructor(begin, begin + count * elementSize, out var ptr);
+            return ar.Add(ptr, deleter);
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(begin);
+        }
+    }
+
+    public static List<Vec3F> ListOfVec3F_from_c(AutoRelease ar, IntPtr l)
+    {
+        ar.Add(l, easyar_ListOfVec3F__dtor);
+        return List_from_c(easyar_ListOfVec3F_begin(l), easyar_ListOfVec3F_size(l), ListOfVec3F_ElementSize, (p) => Marshal.PtrToStructure<Vec3F>(p));
+    }
+
+    /// <summary>
+    /// The list keeps its references to the planes; each wrapper gets a reference of its own.
+    /// </summary>
+    public static List<PlaneData> ListOfPlaneData_from_c(AutoRelease ar, IntPtr l)
+    {
+        ar.Add(l, easyar_ListOfPlaneData__dtor);
+        return List_from_c(easyar_ListOfPlaneData_begin(l), easyar_ListOfPlaneData_size(l), ListOfPlaneData_ElementSize, (p) =>
+        {
+            easyar_PlaneData__retain(Marshal.ReadIntPtr(p), out var plane);
+            return Object_from_c<PlaneData>(plane, easyar_PlaneData__typeName);
+        });
+    }
+
+    private static List<T> List_from_c<T>(IntPtr begin, int count, int elementSize, Func<IntPtr, T> read)
+    {
+        var l = new List<T>(count);
+        for (int i = 0; i < count; i += 1)
+        {
+            l.Add(read(begin + i * elementSize));
+        }
+        return l;
+    }
+
+    /// <summary>
+    /// Runs a functor's delegate for native code. An exception does not cross into native code: it
+    /// goes back as a native string holding its text, which the native side releases.
+    /// </summary>
+    private static IntPtr Functor_call<TF>(IntPtr state, Action<TF> call)
+    {
+        try
+        {
+            call((TF)GCHandle.FromIntPtr(state).Target);
+            return IntPtr.Zero;
+        }
+        catch (Exception ex)
+        {
+            var bytes = System.Text.Encoding.UTF8.GetBytes(ex.ToString());
+            easyar_String_from_utf8(bytes, bytes.Length, out var exception);
+            return exception;
+        }
+    }
+
+    private static void Functor_destroy(IntPtr state)
+    {
+        GCHandle.FromIntPtr(state).Free();
+    }
+
+    [MonoPInvokeCallback(typeof(FunctorOfVoid.FunctionDelegate))]
+    private static void FunctorOfVoid_func(IntPtr state, out IntPtr exception)
+    {
+        exception = Functor_call<Action>(state, (f) => f());
+    }
+    [MonoPInvokeCallback(typeof(FunctorOfVoid.DestroyDelegate))]
+    private static void FunctorOfVoid_destroy(IntPtr state) { Functor_destroy(state); }
+    private static readonly FunctorOfVoid.FunctionDelegate FunctorOfVoid_funcDelegate = FunctorOfVoid_func;
+    private static readonly FunctorOfVoid.DestroyDelegate FunctorOfVoid_destroyDelegate = FunctorOfVoid_destroy;
+    public static FunctorOfVoid FunctorOfVoid_to_c(Action f)
+    {
+        if (f == null) { throw new ArgumentNullException(nameof(f)); }
+        return new FunctorOfVoid { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoid_funcDelegate, _destroy = FunctorOfVoid_destroyDelegate };
+    }
+
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromAccelerometerResult.FunctionDelegate))]
+    private static void FunctorOfVoidFromAccelerometerResult_func(IntPtr state, AccelerometerResult arg0, out IntPtr exception)
+    {
+        exception = Functor_call<Action<AccelerometerResult>>(state, (f) => f(arg0));
+    }
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromAccelerometerResult.DestroyDelegate))]
+    private static void FunctorOfVoidFromAccelerometerResult_destroy(IntPtr state) { Functor_destroy(state); }
+    private static readonly FunctorOfVoidFromAccelerometerResult.FunctionDelegate FunctorOfVoidFromAccelerometerResult_funcDelegate = FunctorOfVoidFromAccelerometerResult_func;
+    private static readonly FunctorOfVoidFromAccelerometerResult.DestroyDelegate FunctorOfVoidFromAccelerometerResult_destroyDelegate = FunctorOfVoidFromAccelerometerResult_destroy;
+    public static FunctorOfVoidFromAccelerometerResult FunctorOfVoidFromAccelerometerResult_to_c(Action<AccelerometerResult> f)
+    {
+        if (f == null) { throw new ArgumentNullException(nameof(f)); }
+        return new FunctorOfVoidFromAccelerometerResult { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromAccelerometerResult_funcDelegate, _destroy = FunctorOfVoidFromAccelerometerResult_destroyDelegate };
+    }
+
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBool.FunctionDelegate))]
+    private static void FunctorOfVoidFromBool_func(IntPtr state, bool arg0, out IntPtr exception)
+    {
+        exception = Functor_call<Action<bool>>(state, (f) => f(arg0));
+    }
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBool.DestroyDelegate))]
+    private static void FunctorOfVoidFromBool_destroy(IntPtr state) { Functor_destroy(state); }
+    private static readonly FunctorOfVoidFromBool.FunctionDelegate FunctorOfVoidFromBool_funcDelegate = FunctorOfVoidFromBool_func;
+    private static readonly FunctorOfVoidFromBool.DestroyDelegate FunctorOfVoidFromBool_destroyDelegate = FunctorOfVoidFromBool_destroy;
+    public static FunctorOfVoidFromBool FunctorOfVoidFromBool_to_c(Action<bool> f)
+    {
+        if (f == null) { throw new ArgumentNullException(nameof(f)); }
+        return new FunctorOfVoidFromBool { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromBool_funcDelegate, _destroy = FunctorOfVoidFromBool_destroyDelegate };
+    }
+
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndString.FunctionDelegate))]
+    private static void FunctorOfVoidFromBoolAndString_func(IntPtr state, bool arg0, IntPtr arg1, out IntPtr exception)
+    {
+        exception = Functor_call<Action<bool, string>>(state, (f) => f(arg0, String_text(arg1)));
+    }
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndString.DestroyDelegate))]
+    private static void FunctorOfVoidFromBoolAndString_destroy(IntPtr state) { Functor_destroy(state); }
+    private static readonly FunctorOfVoidFromBoolAndString.FunctionDelegate FunctorOfVoidFromBoolAndString_funcDelegate = FunctorOfVoidFromBoolAndString_func;
+    private static readonly FunctorOfVoidFromBoolAndString.DestroyDelegate FunctorOfVoidFromBoolAndString_destroyDelegate = FunctorOfVoidFromBoolAndString_destroy;
+    public static FunctorOfVoidFromBoolAndString FunctorOfVoidFromBoolAndString_to_c(Action<bool, string> f)
+    {
+        if (f == null) { throw new ArgumentNullException(nameof(f)); }
+        return new FunctorOfVoidFromBoolAndString { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromBoolAndString_funcDelegate, _destroy = FunctorOfVoidFromBoolAndString_destroyDelegate };
+    }
+
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndStringAndString.FunctionDelegate))]
+    private static void FunctorOfVoidFromBoolAndStringAndString_func(IntPtr state, bool arg0, IntPtr arg1, IntPtr arg2, out IntPtr exception)
+    {
+        exception = Functor_call<Action<bool, string, string>>(state, (f) => f(arg0, String_text(arg1), String_text(arg2)));
+    }
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndStringAndString.DestroyDelegate))]
+    private static void FunctorOfVoidFromBoolAndStringAndString_destroy(IntPtr state) { Functor_destroy(state); }
+    private static readonly FunctorOfVoidFromBoolAndStringAndString.FunctionDelegate FunctorOfVoidFromBoolAndStringAndString_funcDelegate = FunctorOfVoidFromBoolAndStringAndString_func;
+    private static readonly FunctorOfVoidFromBoolAndStringAndString.DestroyDelegate FunctorOfVoidFromBoolAndStringAndString_destroyDelegate = FunctorOfVoidFromBoolAndStringAndString_destroy;
+    public static FunctorOfVoidFromBoolAndStringAndString FunctorOfVoidFromBoolAndStringAndString_to_c(Action<bool, string, string> f)
+    {
+        if (f == null) { throw new ArgumentNullException(nameof(f)); }
+        return new FunctorOfVoidFromBoolAndStringAndString { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromBoolAndStringAndString_funcDelegate, _destroy = FunctorOfVoidFromBoolAndStringAndString_destroyDelegate };
+    }
+
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromVideoStatus.FunctionDelegate))]
+    private static void FunctorOfVoidFromVideoStatus_func(IntPtr state, VideoStatus arg0, out IntPtr exception)
+    {
+        exception = Functor_call<Action<VideoStatus>>(state, (f) => f(arg0));
+    }
+    [MonoPInvokeCallback(typeof(FunctorOfVoidFromVideoStatus.DestroyDelegate))]
+    private static void FunctorOfVoidFromVideoStatus_destroy(IntPtr state) { Functor_destroy(state); }
+    private static readonly FunctorOfVoidFromVideoStatus.FunctionDelegate FunctorOfVoidFromVideoStatus_funcDelegate = FunctorOfVoidFromVideoStatus_func;
+    private static readonly FunctorOfVoidFromVideoStatus.DestroyDelegate FunctorOfVoidFromVideoStatus_destroyDelegate = FunctorOfVoidFromVideoStatus_destroy;
+    public static FunctorOfVoidFromVideoStatus FunctorOfVoidFromVideoStatus_to_c(Action<VideoStatus> f)
+    {
+        if (f == null) { throw new ArgumentNullException(nameof(f)); }
+        return new FunctorOfVoidFromVideoStatus { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromVideoStatus_funcDelegate, _destroy = FunctorOfVoidFromVideoStatus_destroyDelegate };
+    }
+
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTargetParameters__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTargetParameters__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTarget__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTarget__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTrackerResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTrackerResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTracker__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTracker__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ARCoreDeviceListDownloader__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ARCoreDeviceListDownloader__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CalibrationDownloader__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CalibrationDownloader__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudLocalizerBlockInstance__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudLocalizerBlockInstance__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudLocalizerResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudLocalizerResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudLocalizer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudLocalizer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaLandmarkFilterResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaLandmarkFilterResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaLandmarkFilter__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaLandmarkFilter__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTrackerBlockInstance__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTrackerBlockInstance__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTrackerResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTrackerResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTrackerLocalizationResponse__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTrackerLocalizationResponse__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTracker__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MegaTracker__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudRecognizationResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudRecognizationResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudRecognizer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CloudRecognizer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Buffer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Buffer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_BufferDictionary__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_BufferDictionary__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_BufferPool__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_BufferPool__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Image__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Image__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_BlockPriorResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_BlockPriorResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DenseSpatialMap__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DenseSpatialMap__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SceneMesh__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SceneMesh__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Accelerometer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Accelerometer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ARCoreCameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ARCoreCameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ARKitCameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ARKitCameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AttitudeSensor__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AttitudeSensor__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Gyroscope__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Gyroscope__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Magnetometer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Magnetometer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ThreeDofCameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ThreeDofCameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VisionOSARKitCameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VisionOSARKitCameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_XREALCameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_XREALCameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SurfaceTrackerResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SurfaceTrackerResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SurfaceTracker__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SurfaceTracker__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_EventDumpRecorder__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_EventDumpRecorder__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MotionTrackerCameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MotionTrackerCameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameRecorder__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameRecorder__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFramePlayer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFramePlayer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoInputFrameRecorder__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoInputFrameRecorder__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoInputFramePlayer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoInputFramePlayer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InertialCameraDevice__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InertialCameraDevice__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CallbackScheduler__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CallbackScheduler__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DelayedCallbackScheduler__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DelayedCallbackScheduler__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImmediateCallbackScheduler__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImmediateCallbackScheduler__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTargetParameters__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTargetParameters__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTarget__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTarget__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTrackerConfig__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTrackerConfig__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTrackerResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTrackerResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTracker__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImageTracker__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Recorder__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Recorder__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_RecorderConfiguration__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_RecorderConfiguration__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_PlaneData__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_PlaneData__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapConfig__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapConfig__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapManager__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapManager__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraParameters__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraParameters__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_GyroscopeResultSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_GyroscopeResultSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_GyroscopeResultSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_GyroscopeResultSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AttitudeSensorResultSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AttitudeSensorResultSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AttitudeSensorResultSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AttitudeSensorResultSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MagnetometerResultSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MagnetometerResultSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MagnetometerResultSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MagnetometerResultSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_LocationResultSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_LocationResultSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_LocationResultSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_LocationResultSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ProximityLocationResultSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ProximityLocationResultSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ProximityLocationResultSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ProximityLocationResultSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrameSink__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrameSink__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrameSource__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrameSource__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameFork__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameFork__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameFork__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameFork__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameJoin__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameJoin__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrameFork__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrameFork__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameThrottler__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameThrottler__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameBuffer__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrameBuffer__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameToOutputFrameAdapter__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameToOutputFrameAdapter__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameToFeedbackFrameAdapter__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameToFeedbackFrameAdapter__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MotionInputData__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MotionInputData__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrame__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrame__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FrameFilterResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FrameFilterResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrame__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_OutputFrame__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrame__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_FeedbackFrame__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_PoseUtility__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_PoseUtility__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Target__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Target__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_TargetInstance__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_TargetInstance__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_TargetTrackerResult__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_TargetTrackerResult__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_TextureId__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_TextureId__retain(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_String_from_utf8([In] byte[] bytes, int length, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_String_begin(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_String__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ListOfFloat__ctor(IntPtr begin, IntPtr end, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ListOfFloat__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ListOfString__ctor(IntPtr begin, IntPtr end, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ListOfString__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_ListOfVec3F_size(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_ListOfVec3F_begin(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ListOfVec3F__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_ListOfPlaneData_size(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_ListOfPlaneData_begin(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ListOfPlaneData__dtor(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_CameraParameters__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_SparseSpatialMap__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_SparseSpatialMapManager__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_SparseSpatialMapConfig__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_SparseSpatialMapResult__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_InputFrameSink__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_OutputFrameSource__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_Buffer__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_PlaneData__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_DeviceAuxiliaryInfo__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_BlockPriorResult__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_ImmediateCallbackScheduler__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_InputFrame__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_MotionInputData__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr easyar_TextureId__typeName(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_Engine_schemaHash();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_Engine_initialize(IntPtr licenseKey);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Engine_onPause();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Engine_onResume();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern ValidationState easyar_Engine_validationState();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Engine_errorMessage(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Engine_versionString(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Engine_name(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Engine_variant(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_Engine_isLicenseKeyMatched(IntPtr licenseKey, IntPtr packageName, IntPtr variant, EngineOperatingSystem operatingSystem);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Engine_enableEyewearSupport();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraParameters__ctor(Vec2I imageSize, Vec2F focalLength, Vec2F principalPoint, CameraDeviceType cameraDeviceType, int cameraOrientation, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Vec2I easyar_CameraParameters_size(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Vec2F easyar_CameraParameters_focalLength(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Vec2F easyar_CameraParameters_principalPoint(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern CameraModelType easyar_CameraParameters_cameraModelType(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern CameraDeviceType easyar_CameraParameters_cameraDeviceType(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_CameraParameters_cameraOrientation(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraParameters_createWithDefaultIntrinsics(Vec2I imageSize, CameraDeviceType cameraDeviceType, int cameraOrientation, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraParameters_tryCreateWithCustomIntrinsics(Vec2I imageSize, IntPtr cameraParamList, CameraModelType cameraModel, CameraDeviceType cameraDeviceType, int cameraOrientation, out OptionalOfCameraParameters Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_CameraParameters_getResized(IntPtr This, Vec2I imageSize, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_CameraParameters_imageOrientation(IntPtr This, int screenRotation);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_CameraParameters_imageHorizontalFlip(IntPtr This, [MarshalAs(UnmanagedType.I1)] bool manualHorizontalFlip);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Matrix44F easyar_CameraParameters_projection(IntPtr This, float nearPlane, float farPlane, float viewportAspectRatio, int screenRotation, [MarshalAs(UnmanagedType.I1)] bool combiningFlip, [MarshalAs(UnmanagedType.I1)] bool manualHorizontalFlip);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Matrix44F easyar_CameraParameters_imageProjection(IntPtr This, float viewportAspectRatio, int screenRotation, [MarshalAs(UnmanagedType.I1)] bool combiningFlip, [MarshalAs(UnmanagedType.I1)] bool manualHorizontalFlip);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Vec2F easyar_CameraParameters_screenCoordinatesFromImageCoordinates(IntPtr This, float viewportAspectRatio, int screenRotation, [MarshalAs(UnmanagedType.I1)] bool combiningFlip, [MarshalAs(UnmanagedType.I1)] bool manualHorizontalFlip, Vec2F imageCoordinates);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Vec2F easyar_CameraParameters_imageCoordinatesFromScreenCoordinates(IntPtr This, float viewportAspectRatio, int screenRotation, [MarshalAs(UnmanagedType.I1)] bool combiningFlip, [MarshalAs(UnmanagedType.I1)] bool manualHorizontalFlip, Vec2F screenCoordinates);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_CameraParameters_equalsTo(IntPtr This, IntPtr other);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_SparseSpatialMap_isAvailable();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_inputFrameSink(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_SparseSpatialMap_bufferRequirement(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_outputFrameSource(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_create(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_setResultPoseType(IntPtr This, [MarshalAs(UnmanagedType.I1)] bool enableStabilization);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_SparseSpatialMap_setResultAsyncMode(IntPtr This, [MarshalAs(UnmanagedType.I1)] bool enableAsync);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_SparseSpatialMap_start(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_stop(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_close(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_getPointCloudBuffer(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_getMapPlanes(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_hitTestAgainstPointCloud(IntPtr This, Vec2F cameraImagePoint, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_hitTestAgainstPlanes(IntPtr This, Vec2F cameraImagePoint, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_getMapVersion(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_unloadMap(IntPtr This, IntPtr mapID, IntPtr callbackScheduler, OptionalOfFunctorOfVoidFromBool resultCallBack);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_setConfig(IntPtr This, IntPtr config);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_getConfig(IntPtr This, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_SparseSpatialMap_startLocalization(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_stopLocalization(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMap_getSyncResult(IntPtr This, IntPtr motionInputData, out OptionalOfSparseSpatialMapResult Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_SparseSpatialMapManager_isAvailable();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapManager_create(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapManager_host(IntPtr This, IntPtr mapBuilder, IntPtr apiKey, IntPtr apiSecret, IntPtr sparseSpatialMapAppId, IntPtr name, OptionalOfImage preview, OptionalOfInt timeoutMilliseconds, IntPtr callbackScheduler, FunctorOfVoidFromBoolAndStringAndString onCompleted);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapManager_load(IntPtr This, IntPtr mapTracker, IntPtr serverMapId, IntPtr apiKey, IntPtr apiSecret, IntPtr sparseSpatialMapAppId, OptionalOfInt timeoutMilliseconds, IntPtr callbackScheduler, FunctorOfVoidFromBoolAndString onCompleted);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SparseSpatialMapManager_clear(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer__ctor(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_VideoPlayer_isAvailable();
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer_setVideoType(IntPtr This, VideoType videoType);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer_setRenderTexture(IntPtr This, IntPtr texture);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer_open(IntPtr This, IntPtr path, StorageType storageType, IntPtr callbackScheduler, OptionalOfFunctorOfVoidFromVideoStatus callback);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer_close(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_VideoPlayer_play(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer_stop(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer_pause(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_VideoPlayer_isRenderTextureAvailable(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_VideoPlayer_updateFrame(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_VideoPlayer_duration(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_VideoPlayer_currentPosition(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_VideoPlayer_seek(IntPtr This, int position);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern Vec2I easyar_VideoPlayer_size(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern float easyar_VideoPlayer_volume(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool easyar_VideoPlayer_setVolume(IntPtr This, float volume);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSink_handle(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSource_setHandler(IntPtr This, OptionalOfFunctorOfVoid handler);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSource_connect(IntPtr This, IntPtr sink);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_SignalSource_disconnect(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSink_handle(IntPtr This, AccelerometerResult inputData);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSource_setHandler(IntPtr This, OptionalOfFunctorOfVoidFromAccelerometerResult handler);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSource_connect(IntPtr This, IntPtr sink);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSource_disconnect(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_GyroscopeResultSink_handle(IntPtr This, GyroscopeResult inputData);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_create(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_setAcceleration(IntPtr This, AccelerometerResult acce);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_setGPSLocation(IntPtr This, LocationResult gps);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_setProximityLocation(IntPtr This, ProximityLocationResult proximity);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Accelerometer_getCurrentResult(IntPtr This, out OptionalOfAccelerometerResult Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_BlockPriorResult_create(IntPtr blockIds, BlockPriorMode mode, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_PoseUtility_createPoseWithHardwareOffset(Vec3F position, Vec4F rotation, Vec3F offsetPosition, Vec4F offsetRotation, out OptionalOfMatrix44F Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Buffer_create([In] byte[] data, int size, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern int easyar_Buffer_size(IntPtr This);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Image__ctor(IntPtr buffer, PixelFormat format, int width, int height, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrame_create(IntPtr image, IntPtr cameraParameters, double timestamp, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrame_tryCreate(IntPtr image, IntPtr cameraParameters, double timestamp, Matrix44F cameraTransform, CameraTransformType cameraTransformType, MotionTrackingStatus trackingStatus, out OptionalOfInputFrame Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_InputFrameSink_handle(IntPtr This, IntPtr inputData);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_MotionInputData_create(double timestamp, Matrix44F transform, MotionTrackingStatus trackingStatus, out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ImmediateCallbackScheduler_getDefault(out IntPtr Return);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_TextureId_fromInt(int value, out IntPtr Return);
 }
 }

@@ -28,6 +28,17 @@ namespace easyar
 
         public void DisplayWarningMessages(bool isEditorSimulation, Optional<MegaInputFrameLevel> minTransformType, Optional<CameraTransformType> curTransformType, Optional<MegaLocationInputMode> LocationInputMode)
         {
+            // CameraTransformType's values line up with MegaInputFrameLevel's.
+            if (!hasFilterWarning && !isEditorSimulation && minTransformType.OnSome && curTransformType.OnSome && (int)curTransformType.Value < (int)minTransformType.Value)
+            {
+                diagnostics.ShowMessage(DiagnosticsMessageType.Warning, $"Frames of camera transform type {curTransformType.Value} are below the minimum input frame level {minTransformType.Value} and are filtered out.");
+                hasFilterWarning = true;
+            }
+            if (!hasLocationInputWarning && LocationInputMode.OnSome && LocationInputMode.Value != MegaLocationInputMode.Onsite)
+            {
+                diagnostics.ShowMessage(DiagnosticsMessageType.Warning, $"Location input mode is {LocationInputMode.Value}: the location is not taken on site.");
+                hasLocationInputWarning = true;
+            }
         }
     }
 }

@@ -1,0 +1,31 @@
+namespace easyar
+{
+internal class Accelerometer : RefBase
+{
+    internal Accelerometer(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    {
+    }
+
+    protected override object CloneObject()
+    {
+        global::System.IntPtr pointer = global::System.IntPtr.Zero;
+        if (retainer_ != null)
+            retainer_(cdata, out pointer);
+        return new Accelerometer(pointer, deleter_, retainer_);
+    }
+
+    /// <summary>
+    /// Empty when the sensor has no reading.
+    /// </summary>
+    public virtual Optional<AccelerometerResult> getCurrentResult()
+    {
+        using (new Detail.AutoRelease())
+        {
+            Detail.OptionalOfAccelerometerResult _result;
+            Detail.easyar_Accelerometer_getCurrentResult(cdata, out _result);
+            var _ret = Detail.map(_result, (__p) => __p.has_value ? __p.value : Optional<AccelerometerResult>.Empty);
+            return _ret;
+        }
+    }
+}
+} // namespace easyar
