@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class ARKitCameraDevice : RefBase
 {
-    internal ARKitCameraDevice(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal ARKitCameraDevice(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new ARKitCameraDevice(pointer, deleter_, retainer_);
+        return new ARKitCameraDevice(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar

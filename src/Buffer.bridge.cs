@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 public class Buffer : RefBase
 {
-    internal Buffer(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal Buffer(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new Buffer(pointer, deleter_, retainer_);
+        return new Buffer(RetainedCdata(), deleter_, retainer_);
     }
 
     /// <summary>
@@ -21,7 +20,7 @@ public class Buffer : RefBase
     {
         using (new Detail.AutoRelease())
         {
-            global::System.IntPtr _result;
+            IntPtr _result;
             Detail.easyar_Buffer_create(data, data.Length, out _result);
             var _ret = Detail.Object_from_c<Buffer>(_result, Detail.easyar_Buffer__typeName);
             return _ret;

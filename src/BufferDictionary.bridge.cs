@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class BufferDictionary : RefBase
 {
-    internal BufferDictionary(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal BufferDictionary(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new BufferDictionary(pointer, deleter_, retainer_);
+        return new BufferDictionary(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar

@@ -394,99 +394,76 @@ internal static partial class Detail
         }
     }
 
+    /// <summary>
+    /// The state of every functor is a handle to its delegate, freed here; the destroy delegates
+    /// below all call this one method.
+    /// </summary>
+    [MonoPInvokeCallback(typeof(FunctorOfVoid.DestroyDelegate))]
     private static void Functor_destroy(IntPtr state)
     {
         GCHandle.FromIntPtr(state).Free();
     }
 
-    [MonoPInvokeCallback(typeof(FunctorOfVoid.FunctionDelegate))]
-    private static void FunctorOfVoid_func(IntPtr state, out IntPtr exception)
-    {
-        exception = Functor_call<Action>(state, (f) => f());
-    }
-    [MonoPInvokeCallback(typeof(FunctorOfVoid.DestroyDelegate))]
-    private static void FunctorOfVoid_destroy(IntPtr state) { Functor_destroy(state); }
-    private static readonly FunctorOfVoid.FunctionDelegate FunctorOfVoid_funcDelegate = FunctorOfVoid_func;
-    private static readonly FunctorOfVoid.DestroyDelegate FunctorOfVoid_destroyDelegate = FunctorOfVoid_destroy;
-    public static FunctorOfVoid FunctorOfVoid_to_c(Action f)
+    private static IntPtr Functor_state(Delegate f)
     {
         if (f == null) { throw new ArgumentNullException(nameof(f)); }
-        return new FunctorOfVoid { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoid_funcDelegate, _destroy = FunctorOfVoid_destroyDelegate };
+        return GCHandle.ToIntPtr(GCHandle.Alloc(f));
+    }
+
+    // The delegates handed to native code are kept in static fields, so they live as long as the
+    // program and the function pointers made from them stay valid.
+    [MonoPInvokeCallback(typeof(FunctorOfVoid.FunctionDelegate))]
+    private static void FunctorOfVoid_func(IntPtr state, out IntPtr exception) { exception = Functor_call<Action>(state, (f) => f()); }
+    private static readonly FunctorOfVoid.FunctionDelegate FunctorOfVoid_funcDelegate = FunctorOfVoid_func;
+    private static readonly FunctorOfVoid.DestroyDelegate FunctorOfVoid_destroyDelegate = Functor_destroy;
+    public static FunctorOfVoid FunctorOfVoid_to_c(Action f)
+    {
+        return new FunctorOfVoid { _state = Functor_state(f), _func = FunctorOfVoid_funcDelegate, _destroy = FunctorOfVoid_destroyDelegate };
     }
 
     [MonoPInvokeCallback(typeof(FunctorOfVoidFromAccelerometerResult.FunctionDelegate))]
-    private static void FunctorOfVoidFromAccelerometerResult_func(IntPtr state, AccelerometerResult arg0, out IntPtr exception)
-    {
-        exception = Functor_call<Action<AccelerometerResult>>(state, (f) => f(arg0));
-    }
-    [MonoPInvokeCallback(typeof(FunctorOfVoidFromAccelerometerResult.DestroyDelegate))]
-    private static void FunctorOfVoidFromAccelerometerResult_destroy(IntPtr state) { Functor_destroy(state); }
+    private static void FunctorOfVoidFromAccelerometerResult_func(IntPtr state, AccelerometerResult arg0, out IntPtr exception) { exception = Functor_call<Action<AccelerometerResult>>(state, (f) => f(arg0)); }
     private static readonly FunctorOfVoidFromAccelerometerResult.FunctionDelegate FunctorOfVoidFromAccelerometerResult_funcDelegate = FunctorOfVoidFromAccelerometerResult_func;
-    private static readonly FunctorOfVoidFromAccelerometerResult.DestroyDelegate FunctorOfVoidFromAccelerometerResult_destroyDelegate = FunctorOfVoidFromAccelerometerResult_destroy;
+    private static readonly FunctorOfVoidFromAccelerometerResult.DestroyDelegate FunctorOfVoidFromAccelerometerResult_destroyDelegate = Functor_destroy;
     public static FunctorOfVoidFromAccelerometerResult FunctorOfVoidFromAccelerometerResult_to_c(Action<AccelerometerResult> f)
     {
-        if (f == null) { throw new ArgumentNullException(nameof(f)); }
-        return new FunctorOfVoidFromAccelerometerResult { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromAccelerometerResult_funcDelegate, _destroy = FunctorOfVoidFromAccelerometerResult_destroyDelegate };
+        return new FunctorOfVoidFromAccelerometerResult { _state = Functor_state(f), _func = FunctorOfVoidFromAccelerometerResult_funcDelegate, _destroy = FunctorOfVoidFromAccelerometerResult_destroyDelegate };
     }
 
     [MonoPInvokeCallback(typeof(FunctorOfVoidFromBool.FunctionDelegate))]
-    private static void FunctorOfVoidFromBool_func(IntPtr state, bool arg0, out IntPtr exception)
-    {
-        exception = Functor_call<Action<bool>>(state, (f) => f(arg0));
-    }
-    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBool.DestroyDelegate))]
-    private static void FunctorOfVoidFromBool_destroy(IntPtr state) { Functor_destroy(state); }
+    private static void FunctorOfVoidFromBool_func(IntPtr state, bool arg0, out IntPtr exception) { exception = Functor_call<Action<bool>>(state, (f) => f(arg0)); }
     private static readonly FunctorOfVoidFromBool.FunctionDelegate FunctorOfVoidFromBool_funcDelegate = FunctorOfVoidFromBool_func;
-    private static readonly FunctorOfVoidFromBool.DestroyDelegate FunctorOfVoidFromBool_destroyDelegate = FunctorOfVoidFromBool_destroy;
+    private static readonly FunctorOfVoidFromBool.DestroyDelegate FunctorOfVoidFromBool_destroyDelegate = Functor_destroy;
     public static FunctorOfVoidFromBool FunctorOfVoidFromBool_to_c(Action<bool> f)
     {
-        if (f == null) { throw new ArgumentNullException(nameof(f)); }
-        return new FunctorOfVoidFromBool { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromBool_funcDelegate, _destroy = FunctorOfVoidFromBool_destroyDelegate };
+        return new FunctorOfVoidFromBool { _state = Functor_state(f), _func = FunctorOfVoidFromBool_funcDelegate, _destroy = FunctorOfVoidFromBool_destroyDelegate };
     }
 
     [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndString.FunctionDelegate))]
-    private static void FunctorOfVoidFromBoolAndString_func(IntPtr state, bool arg0, IntPtr arg1, out IntPtr exception)
-    {
-        exception = Functor_call<Action<bool, string>>(state, (f) => f(arg0, String_text(arg1)));
-    }
-    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndString.DestroyDelegate))]
-    private static void FunctorOfVoidFromBoolAndString_destroy(IntPtr state) { Functor_destroy(state); }
+    private static void FunctorOfVoidFromBoolAndString_func(IntPtr state, bool arg0, IntPtr arg1, out IntPtr exception) { exception = Functor_call<Action<bool, string>>(state, (f) => f(arg0, String_text(arg1))); }
     private static readonly FunctorOfVoidFromBoolAndString.FunctionDelegate FunctorOfVoidFromBoolAndString_funcDelegate = FunctorOfVoidFromBoolAndString_func;
-    private static readonly FunctorOfVoidFromBoolAndString.DestroyDelegate FunctorOfVoidFromBoolAndString_destroyDelegate = FunctorOfVoidFromBoolAndString_destroy;
+    private static readonly FunctorOfVoidFromBoolAndString.DestroyDelegate FunctorOfVoidFromBoolAndString_destroyDelegate = Functor_destroy;
     public static FunctorOfVoidFromBoolAndString FunctorOfVoidFromBoolAndString_to_c(Action<bool, string> f)
     {
-        if (f == null) { throw new ArgumentNullException(nameof(f)); }
-        return new FunctorOfVoidFromBoolAndString { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromBoolAndString_funcDelegate, _destroy = FunctorOfVoidFromBoolAndString_destroyDelegate };
+        return new FunctorOfVoidFromBoolAndString { _state = Functor_state(f), _func = FunctorOfVoidFromBoolAndString_funcDelegate, _destroy = FunctorOfVoidFromBoolAndString_destroyDelegate };
     }
 
     [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndStringAndString.FunctionDelegate))]
-    private static void FunctorOfVoidFromBoolAndStringAndString_func(IntPtr state, bool arg0, IntPtr arg1, IntPtr arg2, out IntPtr exception)
-    {
-        exception = Functor_call<Action<bool, string, string>>(state, (f) => f(arg0, String_text(arg1), String_text(arg2)));
-    }
-    [MonoPInvokeCallback(typeof(FunctorOfVoidFromBoolAndStringAndString.DestroyDelegate))]
-    private static void FunctorOfVoidFromBoolAndStringAndString_destroy(IntPtr state) { Functor_destroy(state); }
+    private static void FunctorOfVoidFromBoolAndStringAndString_func(IntPtr state, bool arg0, IntPtr arg1, IntPtr arg2, out IntPtr exception) { exception = Functor_call<Action<bool, string, string>>(state, (f) => f(arg0, String_text(arg1), String_text(arg2))); }
     private static readonly FunctorOfVoidFromBoolAndStringAndString.FunctionDelegate FunctorOfVoidFromBoolAndStringAndString_funcDelegate = FunctorOfVoidFromBoolAndStringAndString_func;
-    private static readonly FunctorOfVoidFromBoolAndStringAndString.DestroyDelegate FunctorOfVoidFromBoolAndStringAndString_destroyDelegate = FunctorOfVoidFromBoolAndStringAndString_destroy;
+    private static readonly FunctorOfVoidFromBoolAndStringAndString.DestroyDelegate FunctorOfVoidFromBoolAndStringAndString_destroyDelegate = Functor_destroy;
     public static FunctorOfVoidFromBoolAndStringAndString FunctorOfVoidFromBoolAndStringAndString_to_c(Action<bool, string, string> f)
     {
-        if (f == null) { throw new ArgumentNullException(nameof(f)); }
-        return new FunctorOfVoidFromBoolAndStringAndString { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromBoolAndStringAndString_funcDelegate, _destroy = FunctorOfVoidFromBoolAndStringAndString_destroyDelegate };
+        return new FunctorOfVoidFromBoolAndStringAndString { _state = Functor_state(f), _func = FunctorOfVoidFromBoolAndStringAndString_funcDelegate, _destroy = FunctorOfVoidFromBoolAndStringAndString_destroyDelegate };
     }
 
     [MonoPInvokeCallback(typeof(FunctorOfVoidFromVideoStatus.FunctionDelegate))]
-    private static void FunctorOfVoidFromVideoStatus_func(IntPtr state, VideoStatus arg0, out IntPtr exception)
-    {
-        exception = Functor_call<Action<VideoStatus>>(state, (f) => f(arg0));
-    }
-    [MonoPInvokeCallback(typeof(FunctorOfVoidFromVideoStatus.DestroyDelegate))]
-    private static void FunctorOfVoidFromVideoStatus_destroy(IntPtr state) { Functor_destroy(state); }
+    private static void FunctorOfVoidFromVideoStatus_func(IntPtr state, VideoStatus arg0, out IntPtr exception) { exception = Functor_call<Action<VideoStatus>>(state, (f) => f(arg0)); }
     private static readonly FunctorOfVoidFromVideoStatus.FunctionDelegate FunctorOfVoidFromVideoStatus_funcDelegate = FunctorOfVoidFromVideoStatus_func;
-    private static readonly FunctorOfVoidFromVideoStatus.DestroyDelegate FunctorOfVoidFromVideoStatus_destroyDelegate = FunctorOfVoidFromVideoStatus_destroy;
+    private static readonly FunctorOfVoidFromVideoStatus.DestroyDelegate FunctorOfVoidFromVideoStatus_destroyDelegate = Functor_destroy;
     public static FunctorOfVoidFromVideoStatus FunctorOfVoidFromVideoStatus_to_c(Action<VideoStatus> f)
     {
-        if (f == null) { throw new ArgumentNullException(nameof(f)); }
-        return new FunctorOfVoidFromVideoStatus { _state = GCHandle.ToIntPtr(GCHandle.Alloc(f)), _func = FunctorOfVoidFromVideoStatus_funcDelegate, _destroy = FunctorOfVoidFromVideoStatus_destroyDelegate };
+        return new FunctorOfVoidFromVideoStatus { _state = Functor_state(f), _func = FunctorOfVoidFromVideoStatus_funcDelegate, _destroy = FunctorOfVoidFromVideoStatus_destroyDelegate };
     }
 
     [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_ObjectTargetParameters__dtor(IntPtr This);

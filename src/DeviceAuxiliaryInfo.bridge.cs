@@ -1,24 +1,23 @@
+using System;
+
 namespace easyar
 {
 internal class DeviceAuxiliaryInfo : RefBase
 {
-    internal DeviceAuxiliaryInfo(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal DeviceAuxiliaryInfo(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new DeviceAuxiliaryInfo(pointer, deleter_, retainer_);
+        return new DeviceAuxiliaryInfo(RetainedCdata(), deleter_, retainer_);
     }
 
     public static DeviceAuxiliaryInfo create()
     {
         using (new Detail.AutoRelease())
         {
-            global::System.IntPtr _result;
+            IntPtr _result;
             Detail.easyar_DeviceAuxiliaryInfo_create(out _result);
             var _ret = Detail.Object_from_c<DeviceAuxiliaryInfo>(_result, Detail.easyar_DeviceAuxiliaryInfo__typeName);
             return _ret;

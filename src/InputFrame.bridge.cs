@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class InputFrame : RefBase
 {
-    internal InputFrame(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal InputFrame(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new InputFrame(pointer, deleter_, retainer_);
+        return new InputFrame(RetainedCdata(), deleter_, retainer_);
     }
 
     /// <summary>
@@ -21,7 +20,7 @@ internal class InputFrame : RefBase
     {
         using (new Detail.AutoRelease())
         {
-            global::System.IntPtr _result;
+            IntPtr _result;
             Detail.easyar_InputFrame_create(image.cdata, cameraParameters.cdata, timestamp, out _result);
             var _ret = Detail.Object_from_c<InputFrame>(_result, Detail.easyar_InputFrame__typeName);
             return _ret;

@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class InputFramePlayer : RefBase
 {
-    internal InputFramePlayer(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal InputFramePlayer(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new InputFramePlayer(pointer, deleter_, retainer_);
+        return new InputFramePlayer(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar

@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class InputFrameSink : RefBase
 {
-    internal InputFrameSink(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal InputFrameSink(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new InputFrameSink(pointer, deleter_, retainer_);
+        return new InputFrameSink(RetainedCdata(), deleter_, retainer_);
     }
 
     public virtual void handle(InputFrame inputData)

@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class MagnetometerResultSink : RefBase
 {
-    internal MagnetometerResultSink(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal MagnetometerResultSink(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new MagnetometerResultSink(pointer, deleter_, retainer_);
+        return new MagnetometerResultSink(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar

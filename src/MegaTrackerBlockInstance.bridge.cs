@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class MegaTrackerBlockInstance : RefBase
 {
-    internal MegaTrackerBlockInstance(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal MegaTrackerBlockInstance(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new MegaTrackerBlockInstance(pointer, deleter_, retainer_);
+        return new MegaTrackerBlockInstance(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar

@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class MotionInputData : RefBase
 {
-    internal MotionInputData(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal MotionInputData(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new MotionInputData(pointer, deleter_, retainer_);
+        return new MotionInputData(RetainedCdata(), deleter_, retainer_);
     }
 
     /// <summary>
@@ -21,7 +20,7 @@ internal class MotionInputData : RefBase
     {
         using (new Detail.AutoRelease())
         {
-            global::System.IntPtr _result;
+            IntPtr _result;
             Detail.easyar_MotionInputData_create(timestamp, transform, trackingStatus, out _result);
             var _ret = Detail.Object_from_c<MotionInputData>(_result, Detail.easyar_MotionInputData__typeName);
             return _ret;

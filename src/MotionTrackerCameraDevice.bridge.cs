@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class MotionTrackerCameraDevice : RefBase
 {
-    internal MotionTrackerCameraDevice(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal MotionTrackerCameraDevice(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new MotionTrackerCameraDevice(pointer, deleter_, retainer_);
+        return new MotionTrackerCameraDevice(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar

@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class ObjectTarget : RefBase
 {
-    internal ObjectTarget(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal ObjectTarget(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new ObjectTarget(pointer, deleter_, retainer_);
+        return new ObjectTarget(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar

@@ -62,6 +62,16 @@ namespace easyar
             // even when this call freed nothing.
             GC.SuppressFinalize(this);
         }
+        /// <summary>
+        /// A new native reference to this object, for a clone; zero when there is no retainer.
+        /// </summary>
+        internal IntPtr RetainedCdata()
+        {
+            IntPtr pointer = IntPtr.Zero;
+            if (retainer_ != null)
+                retainer_(cdata, out pointer);
+            return pointer;
+        }
         public RefBase Clone()
         {
             return (RefBase)CloneObject();

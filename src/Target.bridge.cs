@@ -1,17 +1,16 @@
+using System;
+
 namespace easyar
 {
 internal class Target : RefBase
 {
-    internal Target(global::System.IntPtr cdata, global::System.Action<global::System.IntPtr> deleter, RefBase.Retainer retainer) : base(cdata, deleter, retainer)
+    internal Target(IntPtr cdata, Action<IntPtr> deleter, Retainer retainer) : base(cdata, deleter, retainer)
     {
     }
 
     protected override object CloneObject()
     {
-        global::System.IntPtr pointer = global::System.IntPtr.Zero;
-        if (retainer_ != null)
-            retainer_(cdata, out pointer);
-        return new Target(pointer, deleter_, retainer_);
+        return new Target(RetainedCdata(), deleter_, retainer_);
     }
 }
 } // namespace easyar
