@@ -237,9 +237,9 @@ internal static partial class Detail
         // platform pointer size: 8 bytes on a 64-bit process, 4 on a 32-bit one.
         ListOfTargetInstance_ElementSize = IntPtr.Size;
         ListOfFloat_ElementSize = Marshal.SizeOf(typeof(float));
-        // Optional results are stored in this list by pointer, not as inline OptionalOf structs,
-        // so the stride is the pointer size.
-        ListOfOptionalOfFrameFilterResult_ElementSize = IntPtr.Size;
+        // Optional results are stored in this list as inline OptionalOf structs, so the stride is
+        // the marshalled struct size.
+        ListOfOptionalOfFrameFilterResult_ElementSize = Marshal.SizeOf(typeof(OptionalOfFrameFilterResult));
         ListOfTarget_ElementSize = IntPtr.Size;
         ListOfCloudLocalizerBlockInstance_ElementSize = IntPtr.Size;
         ListOfString_ElementSize = IntPtr.Size;
