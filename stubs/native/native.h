@@ -44,7 +44,7 @@ typedef struct
     bool hasAltitude, hasHorizontalAccuracy, hasVerticalAccuracy;
 } LocationResult;
 
-/* The optionals of Detail.cs are packed to 4 bytes; those of Detail.3.cs keep natural alignment. */
+/* The optionals of Detail.cs are packed to 4 bytes; those of Detail.Optionals.cs keep natural alignment. */
 #pragma pack(push, 4)
 typedef struct { bool has_value; void *value; } OptionalOfObjectPacked;
 #pragma pack(pop)
