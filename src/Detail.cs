@@ -773,7 +773,7 @@ internal static partial class Detail
     [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_AccelerometerResultSource_disconnect(IntPtr This);
     [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_GyroscopeResultSink_handle(IntPtr This, GyroscopeResult inputData);
     [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_create(out IntPtr Return);
-    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_setAcceleration(IntPtr This, AccelerometerResult acce);
+    [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_setAcceleration(IntPtr This, AccelerometerResult acceleration);
     [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_setGPSLocation(IntPtr This, LocationResult gps);
     [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_DeviceAuxiliaryInfo_setProximityLocation(IntPtr This, ProximityLocationResult proximity);
     [DllImport(BindingLibraryName, CallingConvention = CallingConvention.Cdecl)] public static extern void easyar_Accelerometer_getCurrentResult(IntPtr This, out OptionalOfAccelerometerResult Return);

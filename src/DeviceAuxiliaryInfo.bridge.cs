@@ -24,11 +24,11 @@ internal class DeviceAuxiliaryInfo : RefBase
         }
     }
 
-    public virtual void setAcceleration(AccelerometerResult acce)
+    public virtual void setAcceleration(AccelerometerResult acceleration)
     {
         using (new Detail.AutoRelease())
         {
-            Detail.easyar_DeviceAuxiliaryInfo_setAcceleration(cdata, acce);
+            Detail.easyar_DeviceAuxiliaryInfo_setAcceleration(cdata, acceleration);
         }
     }
 
