@@ -22,16 +22,14 @@ namespace easyar
             if (!CameraFrameStarted) { return false; }
 
             // deviceCamera cannot be null when started
-            var primaryCamera = DeviceCameras != null && deviceCamera != null && DeviceCameras.Contains(deviceCamera) ? DeviceCameras[0] as DeviceFrameSourceCamera : null;
+            var primaryCamera = DeviceCameras != null && deviceCamera != null && DeviceCameras.Contains(deviceCamera) ? DeviceCameras[0] : null;
             // The first entry of DeviceCameras is the primary camera. A camera missing from that
-            // list, or a first entry that is not a DeviceFrameSourceCamera, is treated as an
-            // implementation error.
+            // list, or an empty first entry, is treated as an implementation error.
             if (primaryCamera == null) { throw new Exception($"{GetType()} implementation error, please contact the plugin developer."); }
-            var primaryDeviceCamera = primaryCamera;
 
             // ignore other cameras
             // multi-cam input with ExternalDeviceMotionFrameSource is not supported in this version, please contact EasyAR for details
-            if (!ReferenceEquals(deviceCamera, primaryDeviceCamera))
+            if (!ReferenceEquals(deviceCamera, primaryCamera))
             {
                 Debug.LogWarning("Ignore camera frame data from extra camera: multi-cam input is not supported in this version, please contact EasyAR for details.");
                 return false;
